@@ -1,0 +1,103 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace _3DGenerator
+{
+    // These need a display: run them under Xvfb.
+    public class FormTests
+    {
+        static readonly Color A = Color.FromArgb(200, 10, 20);
+        static readonly Color B = Color.FromArgb(50, 60, 70);
+
+        // Both cameras read the stand-in's folder, which holds one frame: A then B in a row.
+        static Form1 ShownForm()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "3DGenerator-frames");
+            Directory.CreateDirectory(folder);
+            using (Bitmap frame = Images.Row(A, B))
+                frame.Save(Path.Combine(folder, "frame.png"));
+            Environment.SetEnvironmentVariable("WEBCAM_FRAMES", folder);
+            var form = new Form1();
+            form.Show();
+            return form;
+        }
+
+        static void Click(Form form, string button) => ((Button)form.Controls[button]).PerformClick();
+
+        static PictureBox Picture(Form form) => (PictureBox)form.Controls["LeftImage"];
+
+        static void Pump(int milliseconds, Func<bool> done)
+        {
+            var clock = Stopwatch.StartNew();
+            while (!done() && clock.ElapsedMilliseconds < milliseconds)
+                Application.DoEvents();
+        }
+
+        static Bitmap NextPicture(Form form)
+        {
+            Picture(form).Image = null;
+            Pump(5000, () => Picture(form).Image != null);
+            return (Bitmap)Picture(form).Image;
+        }
+
+        [Fact]
+        public void MainOpensTheFormWithItsControls()
+        {
+            string[] texts = null;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                timer.Stop();
+                Form form = Application.OpenForms.OfType<Form1>().Single();
+                texts = form.Controls.Cast<Control>().Select(c => c.Text).ToArray();
+                form.Close();
+            };
+            timer.Start();
+            typeof(Form1).Assembly.GetType("_3DGenerator.Program")
+                .GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            Assert.Equal(new[] { "Right inverse", "Left inverse", "BtnStop", "BtnStart", "", "" }, texts);
+        }
+
+        [Fact]
+        public void BtnStartShowsTheMixAndEachCheckboxMirrorsItsView()
+        {
+            using (Form1 form = ShownForm())
+            {
+                Click(form, "button1");
+                Bitmap mix = NextPicture(form);
+                Assert.Equal(new[] { A, B }.Select(c => c.ToArgb()), Images.Argb(mix));
+
+                ((CheckBox)form.Controls["IsLInverse"]).Checked = true;
+                Assert.Equal(new[] { Color.FromArgb(B.R, A.G, A.B), Color.FromArgb(A.R, B.G, B.B) }.Select(c => c.ToArgb()),
+                    Images.Argb(NextPicture(form)));
+
+                ((CheckBox)form.Controls["IsLInverse"]).Checked = false;
+                ((CheckBox)form.Controls["IsRInverse"]).Checked = true;
+                Assert.Equal(new[] { Color.FromArgb(A.R, B.G, B.B), Color.FromArgb(B.R, A.G, A.B) }.Select(c => c.ToArgb()),
+                    Images.Argb(NextPicture(form)));
+                Click(form, "button2");
+            }
+        }
+
+        [Fact]
+        public void BtnStopKeepsTheLastMix()
+        {
+            using (Form1 form = ShownForm())
+            {
+                Click(form, "button1");
+                Image last = NextPicture(form);
+                Click(form, "button2");
+                Pump(300, () => false);
+                Assert.Same(last, Picture(form).Image);
+            }
+        }
+    }
+}
