@@ -128,12 +128,12 @@ namespace _3DGenerator
                         case 1:
                             red = falling;
                             green = b / 100.0;
-                            blue = rising;
+                            blue = low;
                             break;
                         case 2:
-                            red = rising;
+                            red = low;
                             green = b / 100.0;
-                            blue = falling;
+                            blue = rising;
                             break;
                         case 3:
                             red = low;

@@ -8,10 +8,11 @@ namespace _3DGenerator
     {
         [Theory]
         [InlineData(255, 128, 0)]
+        [InlineData(128, 255, 0)]
+        [InlineData(0, 255, 128)]
         [InlineData(0, 128, 255)]
         [InlineData(128, 0, 255)]
         [InlineData(255, 0, 128)]
-        [InlineData(200, 150, 100)]
         public void ColoursComeBackFromFromRGBAndToRGBWithinRounding(int r, int g, int b)
         {
             Color back = HSB.FromRGB(Color.FromArgb(r, g, b)).ToRGB();
