@@ -24,8 +24,7 @@ namespace _3DGenerator
         [Fact]
         public void FromRGBWrapsNegativeHuesAndGivesGreyNoSaturation()
         {
-            HSB pink = HSB.FromRGB(255, 0, 128);
-            Assert.Equal(new HSB(330, 100, 100), pink);
+            Assert.Equal(new HSB(330, 100, 100), HSB.FromRGB(255, 0, 128));
             Assert.Equal(new HSB(0, 0, 50), HSB.FromRGB(128, 128, 128));
             Assert.Equal(new HSB(0, 0, 0), HSB.FromRGB(0, 0, 0));
         }
