@@ -73,16 +73,14 @@ namespace _3DGenerator
             {
                 Click(form, "button1");
                 Bitmap mix = NextPicture(form);
-                Assert.Equal(new[] { A, B }.Select(c => c.ToArgb()), Images.Argb(mix));
+                Assert.Equal(Images.Argb(A, B), Images.Argb(mix));
 
                 ((CheckBox)form.Controls["IsLInverse"]).Checked = true;
-                Assert.Equal(new[] { Color.FromArgb(B.R, A.G, A.B), Color.FromArgb(A.R, B.G, B.B) }.Select(c => c.ToArgb()),
-                    Images.Argb(NextPicture(form)));
+                Assert.Equal(Images.Argb(Color.FromArgb(B.R, A.G, A.B), Color.FromArgb(A.R, B.G, B.B)), Images.Argb(NextPicture(form)));
 
                 ((CheckBox)form.Controls["IsLInverse"]).Checked = false;
                 ((CheckBox)form.Controls["IsRInverse"]).Checked = true;
-                Assert.Equal(new[] { Color.FromArgb(A.R, B.G, B.B), Color.FromArgb(B.R, A.G, A.B) }.Select(c => c.ToArgb()),
-                    Images.Argb(NextPicture(form)));
+                Assert.Equal(Images.Argb(Color.FromArgb(A.R, B.G, B.B), Color.FromArgb(B.R, A.G, A.B)), Images.Argb(NextPicture(form)));
                 Click(form, "button2");
             }
         }

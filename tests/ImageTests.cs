@@ -13,8 +13,7 @@ namespace _3DGenerator
         public void MixTakesRedFromTheLeftAndGreenAndBlueFromTheRightAtTheLeftSize()
         {
             Bitmap mix = (Bitmap)StereoMixer.Mix(Images.Row(A, B), Images.Row(B, A, C), true, false);
-            Assert.Equal(new[] { Color.FromArgb(B.R, B.G, B.B).ToArgb(), Color.FromArgb(A.R, A.G, A.B).ToArgb() },
-                Images.Argb(mix));
+            Assert.Equal(Images.Argb(B, A), Images.Argb(mix));
         }
 
         [Fact]
@@ -38,7 +37,7 @@ namespace _3DGenerator
             bitmap.SetPixel(0, 0, C);
             bitmap.UnLock();
             Assert.Equal(Color.Empty, bitmap.GetPixel(0, 0));
-            Assert.Equal(new[] { C.ToArgb(), B.ToArgb() }, Images.Argb(bitmap.Bitmap));
+            Assert.Equal(Images.Argb(C, B), Images.Argb(bitmap.Bitmap));
         }
 
         [Fact]

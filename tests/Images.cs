@@ -14,6 +14,8 @@ namespace _3DGenerator
             return bitmap;
         }
 
+        public static int[] Argb(params Color[] colors) => colors.Select(c => c.ToArgb()).ToArray();
+
         public static int[] Argb(Bitmap row) =>
             Enumerable.Range(0, row.Width).Select(x => row.GetPixel(x, 0).ToArgb()).ToArray();
     }

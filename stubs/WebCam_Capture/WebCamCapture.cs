@@ -42,7 +42,7 @@ namespace WebCam_Capture
                 frames = Directory.GetFiles(folder)
                     .Where(f => ImageExtensions.Contains(Path.GetExtension(f).ToLowerInvariant()))
                     .OrderBy(f => f, StringComparer.Ordinal).ToArray();
-            timer.Interval = Math.Max(1, TimeToCapture_milliseconds);
+            timer.Interval = TimeToCapture_milliseconds;
             timer.Start();
         }
 
