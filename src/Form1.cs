@@ -45,9 +45,9 @@ namespace _3DGenerator
 
         private void button1_Click(object sender, EventArgs e)
         {
-            // Both captures use device index 0.
+            // The left view is device index 0, the right one device index 1.
             leftCamera.Start(0);
-            rightCamera.Start(0);
+            rightCamera.Start(1);
         }
 
         private void button2_Click(object sender, EventArgs e)

@@ -17,17 +17,23 @@ namespace _3DGenerator
         static readonly Color A = Color.FromArgb(200, 10, 20);
         static readonly Color B = Color.FromArgb(50, 60, 70);
 
-        // Both cameras read the stand-in's folder, which holds one frame: A then B in a row.
+        // The stand-in's device 0, the left camera, shows A then B in a row; device 1, the right one, B then A.
         static Form1 ShownForm()
         {
             string folder = Path.Combine(Path.GetTempPath(), "3DGenerator-frames");
-            Directory.CreateDirectory(folder);
-            using (Bitmap frame = Images.Row(A, B))
-                frame.Save(Path.Combine(folder, "frame.png"));
+            SaveFrame(Path.Combine(folder, "0"), A, B);
+            SaveFrame(Path.Combine(folder, "1"), B, A);
             Environment.SetEnvironmentVariable("WEBCAM_FRAMES", folder);
             var form = new Form1();
             form.Show();
             return form;
+        }
+
+        static void SaveFrame(string folder, params Color[] row)
+        {
+            Directory.CreateDirectory(folder);
+            using (Bitmap frame = Images.Row(row))
+                frame.Save(Path.Combine(folder, "frame.png"));
         }
 
         static void Click(Form form, string button) => ((Button)form.Controls[button]).PerformClick();
@@ -73,14 +79,14 @@ namespace _3DGenerator
             {
                 Click(form, "button1");
                 Bitmap mix = NextPicture(form);
-                Assert.Equal(Images.Argb(A, B), Images.Argb(mix));
+                Assert.Equal(Images.Argb(Color.FromArgb(A.R, B.G, B.B), Color.FromArgb(B.R, A.G, A.B)), Images.Argb(mix));
 
                 ((CheckBox)form.Controls["IsLInverse"]).Checked = true;
-                Assert.Equal(Images.Argb(Color.FromArgb(B.R, A.G, A.B), Color.FromArgb(A.R, B.G, B.B)), Images.Argb(NextPicture(form)));
+                Assert.Equal(Images.Argb(B, A), Images.Argb(NextPicture(form)));
 
                 ((CheckBox)form.Controls["IsLInverse"]).Checked = false;
                 ((CheckBox)form.Controls["IsRInverse"]).Checked = true;
-                Assert.Equal(Images.Argb(Color.FromArgb(A.R, B.G, B.B), Color.FromArgb(B.R, A.G, A.B)), Images.Argb(NextPicture(form)));
+                Assert.Equal(Images.Argb(A, B), Images.Argb(NextPicture(form)));
                 Click(form, "button2");
             }
         }

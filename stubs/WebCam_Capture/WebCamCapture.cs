@@ -1,6 +1,6 @@
 // Stand-in for the webcam library WebCam_Capture: there is no camera device here, so each
-// capture reads its frames from the image files of the folder named by the environment
-// variable WEBCAM_FRAMES, in name order and round again, one new Bitmap a timer tick.
+// capture reads its frames from the image files of the subfolder named by its device index in
+// the folder WEBCAM_FRAMES, in name order and round again, one new Bitmap a timer tick.
 using System;
 using System.Drawing;
 using System.IO;
@@ -34,10 +34,11 @@ namespace WebCam_Capture
             timer.Tick += (sender, e) => Capture();
         }
 
-        // Every device index reads the same folder: it is the only device there is.
+        // Device N reads the subfolder named N of the folder WEBCAM_FRAMES.
         public void Start(int device)
         {
-            string folder = Environment.GetEnvironmentVariable("WEBCAM_FRAMES");
+            string root = Environment.GetEnvironmentVariable("WEBCAM_FRAMES");
+            string folder = root == null ? null : Path.Combine(root, device.ToString());
             if (Directory.Exists(folder))
                 frames = Directory.GetFiles(folder)
                     .Where(f => ImageExtensions.Contains(Path.GetExtension(f).ToLowerInvariant()))
