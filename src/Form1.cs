@@ -40,7 +40,11 @@ namespace _3DGenerator
             lImage = e.WebCamImage;
             // Nothing is drawn until both cameras have delivered a first frame.
             if (lImage != null && rImage != null)
+            {
+                Image oldMix = LeftImage.Image;
                 LeftImage.Image = StereoMixer.Mix(lImage, rImage, IsLInverse.Checked, IsRInverse.Checked);
+                if (oldMix != null) oldMix.Dispose();
+            }
         }
 
         private void button1_Click(object sender, EventArgs e)

@@ -150,13 +150,13 @@ namespace _3DGenerator
                             green = low;
                             blue = falling;
                             break;
-                        // A hue of 360 gives sector 6, and a small negative hue gives sector -1.
-                        // Both are treated like sector 5, which keeps the red end of the wheel
-                        // continuous.
+                        // A hue of 360 gives sector 6, treated like sector 0, and a small negative
+                        // hue gives sector -1, treated like sector 5, which keeps the red end of the
+                        // wheel continuous.
                         case 6:
                             red = b / 100.0;
-                            green = low;
-                            blue = falling;
+                            green = rising;
+                            blue = low;
                             break;
                         case -1:
                             red = b / 100.0;
