@@ -30,8 +30,8 @@ namespace _3DGenerator
         {
             this.LeftImage = new System.Windows.Forms.PictureBox();
             this.RightImage = new System.Windows.Forms.PictureBox();
-            this.button1 = new System.Windows.Forms.Button();
-            this.button2 = new System.Windows.Forms.Button();
+            this.BtnStart = new System.Windows.Forms.Button();
+            this.BtnStop = new System.Windows.Forms.Button();
             this.IsLInverse = new System.Windows.Forms.CheckBox();
             this.IsRInverse = new System.Windows.Forms.CheckBox();
             ((System.ComponentModel.ISupportInitialize)(this.LeftImage)).BeginInit();
@@ -54,25 +54,25 @@ namespace _3DGenerator
             this.RightImage.TabIndex = 1;
             this.RightImage.TabStop = false;
             // 
-            // button1
+            // BtnStart
             // 
-            this.button1.Location = new System.Drawing.Point(12, 12);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 23);
-            this.button1.TabIndex = 2;
-            this.button1.Text = "BtnStart";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.BtnStart.Location = new System.Drawing.Point(12, 12);
+            this.BtnStart.Name = "BtnStart";
+            this.BtnStart.Size = new System.Drawing.Size(75, 23);
+            this.BtnStart.TabIndex = 2;
+            this.BtnStart.Text = "BtnStart";
+            this.BtnStart.UseVisualStyleBackColor = true;
+            this.BtnStart.Click += new System.EventHandler(this.BtnStart_Click);
             // 
-            // button2
+            // BtnStop
             // 
-            this.button2.Location = new System.Drawing.Point(93, 12);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(75, 23);
-            this.button2.TabIndex = 3;
-            this.button2.Text = "BtnStop";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.BtnStop.Location = new System.Drawing.Point(93, 12);
+            this.BtnStop.Name = "BtnStop";
+            this.BtnStop.Size = new System.Drawing.Size(75, 23);
+            this.BtnStop.TabIndex = 3;
+            this.BtnStop.Text = "BtnStop";
+            this.BtnStop.UseVisualStyleBackColor = true;
+            this.BtnStop.Click += new System.EventHandler(this.BtnStop_Click);
             // 
             // IsLInverse
             // 
@@ -101,8 +101,8 @@ namespace _3DGenerator
             this.ClientSize = new System.Drawing.Size(664, 287);
             this.Controls.Add(this.IsRInverse);
             this.Controls.Add(this.IsLInverse);
-            this.Controls.Add(this.button2);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.BtnStop);
+            this.Controls.Add(this.BtnStart);
             this.Controls.Add(this.RightImage);
             this.Controls.Add(this.LeftImage);
             this.Name = "Form1";
@@ -119,8 +119,8 @@ namespace _3DGenerator
 
         private System.Windows.Forms.PictureBox LeftImage;
         private System.Windows.Forms.PictureBox RightImage;
-        private System.Windows.Forms.Button button1;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button BtnStart;
+        private System.Windows.Forms.Button BtnStop;
         private System.Windows.Forms.CheckBox IsLInverse;
         private System.Windows.Forms.CheckBox IsRInverse;
     }

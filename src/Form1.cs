@@ -47,14 +47,14 @@ namespace _3DGenerator
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void BtnStart_Click(object sender, EventArgs e)
         {
             // The left view is device index 0, the right one device index 1.
             leftCamera.Start(0);
             rightCamera.Start(1);
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void BtnStop_Click(object sender, EventArgs e)
         {
             leftCamera.Stop();
             rightCamera.Stop();

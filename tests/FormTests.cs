@@ -77,7 +77,7 @@ namespace _3DGenerator
         {
             using (Form1 form = ShownForm())
             {
-                Click(form, "button1");
+                Click(form, "BtnStart");
                 Bitmap mix = NextPicture(form);
                 Assert.Equal(Images.Argb(Color.FromArgb(A.R, B.G, B.B), Color.FromArgb(B.R, A.G, A.B)), Images.Argb(mix));
 
@@ -87,7 +87,7 @@ namespace _3DGenerator
                 ((CheckBox)form.Controls["IsLInverse"]).Checked = false;
                 ((CheckBox)form.Controls["IsRInverse"]).Checked = true;
                 Assert.Equal(Images.Argb(A, B), Images.Argb(NextPicture(form)));
-                Click(form, "button2");
+                Click(form, "BtnStop");
             }
         }
 
@@ -96,9 +96,9 @@ namespace _3DGenerator
         {
             using (Form1 form = ShownForm())
             {
-                Click(form, "button1");
+                Click(form, "BtnStart");
                 Image last = NextPicture(form);
-                Click(form, "button2");
+                Click(form, "BtnStop");
                 Pump(300, () => false);
                 Assert.Same(last, Picture(form).Image);
             }
