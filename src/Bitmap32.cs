@@ -82,7 +82,6 @@ namespace _3DGenerator
         {
             // Reading without a lock returns Color.Empty, which reads as 0 in every channel.
             if (!isLock) return Color.Empty;
-            Color clr = Color.Empty;
             //получаем смещение
             int p = (y * bitmapData.Stride) + (x * 4);
             //получаем Alpha, R, G, B
@@ -92,8 +91,7 @@ namespace _3DGenerator
             byte g = ImageBytes[p++];
             byte r = ImageBytes[p++];
             byte a = ImageBytes[p];
-            clr = Color.FromArgb(a, r, g, b);
-            return clr;
+            return Color.FromArgb(a, r, g, b);
         }
 
         public int GetBrightness(int x, int y)
@@ -152,7 +150,7 @@ namespace _3DGenerator
                     if (B > 255) B = 255;
                     // The three-argument FromArgb sets alpha to 255, so any transparency is
                     // dropped.
-                    SetPixel(i, j, Color.FromArgb((byte)R, (byte)G, (byte)B));
+                    SetPixel(i, j, Color.FromArgb(R, G, B));
                 }
             }
             if (!previousLockState)
